@@ -17,11 +17,15 @@ namespace MovieToBinC
 
 		private void InitializeComponent()
 		{
+            this.components = new System.ComponentModel.Container();
             this.axWindowsMediaPlayer1 = new AxWMPLib.AxWindowsMediaPlayer();
             this.buttonOpen = new System.Windows.Forms.Button();
             this.buttonRange = new System.Windows.Forms.Button();
             this.buttonShowRange = new System.Windows.Forms.Button();
+            this.buttonStart = new System.Windows.Forms.Button();
             this.buttonOption = new System.Windows.Forms.Button();
+            this.timerWait = new System.Windows.Forms.Timer(this.components);
+            this.timerCapture = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // axWindowsMediaPlayer1
@@ -61,6 +65,17 @@ namespace MovieToBinC
             this.buttonShowRange.UseVisualStyleBackColor = true;
             this.buttonShowRange.Click += new System.EventHandler(this.buttonShowRange_Click);
             // 
+            // buttonStart
+            // 
+            this.buttonStart.Enabled = false;
+            this.buttonStart.Location = new System.Drawing.Point(306, 424);
+            this.buttonStart.Name = "buttonStart";
+            this.buttonStart.Size = new System.Drawing.Size(92, 28);
+            this.buttonStart.TabIndex = 4;
+            this.buttonStart.Text = "解析開始";
+            this.buttonStart.UseVisualStyleBackColor = true;
+            this.buttonStart.Click += new System.EventHandler(this.buttonStart_Click);
+            // 
             // buttonOption
             // 
             this.buttonOption.Location = new System.Drawing.Point(560, 424);
@@ -71,6 +86,14 @@ namespace MovieToBinC
             this.buttonOption.UseVisualStyleBackColor = true;
             this.buttonOption.Click += new System.EventHandler(this.buttonOption_Click);
             // 
+            // timerWait
+            // 
+            this.timerWait.Tick += new System.EventHandler(this.timerWait_Tick);
+            // 
+            // timerCapture
+            // 
+            this.timerCapture.Tick += new System.EventHandler(this.timerCapture_Tick);
+            // 
             // MenuWindow
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -80,6 +103,7 @@ namespace MovieToBinC
             this.Controls.Add(this.buttonOpen);
             this.Controls.Add(this.buttonRange);
             this.Controls.Add(this.buttonShowRange);
+            this.Controls.Add(this.buttonStart);
             this.Controls.Add(this.buttonOption);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
@@ -94,6 +118,9 @@ namespace MovieToBinC
         private Button buttonOpen;
         private Button buttonRange;
         private Button buttonShowRange;
+        private Button buttonStart;
         private Button buttonOption;
+        private Timer timerWait;
+        private Timer timerCapture;
     }
 }

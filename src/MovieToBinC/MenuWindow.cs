@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace MovieToBinC
@@ -18,6 +19,16 @@ namespace MovieToBinC
 
         private Bitmap capBmp;
         private MousePointGet rangeWin;
+        private WMPLib._WMPCoreEvents_Event playerEvents;
+
+        // The analysis under way: its settings, the dot grid, the payloads read so far (null when
+        // no analysis runs) and the count of frames taken, whose low 8 bits number the next one.
+        private int xDot;
+        private int yDot;
+        private bool checkSum;
+        private int[,,] capRange;
+        private MemoryStream capData;
+        private int capFrames;
 
         public MenuWindow()
         {
@@ -27,6 +38,9 @@ namespace MovieToBinC
             {
                 ColList[i] = Color.FromArgb(((i >> 1) & 1) * 255, ((i >> 2) & 1) * 255, (i & 1) * 255);
             }
+
+            this.playerEvents = new WMPLib._WMPCoreEvents_EventProvider(axWindowsMediaPlayer1.GetOcx());
+            this.playerEvents.add_PlayStateChange(this.player_PlayStateChange);
         }
 
         private void buttonOpen_Click(object sender, EventArgs e)
@@ -36,6 +50,7 @@ namespace MovieToBinC
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
                     axWindowsMediaPlayer1.URL = dlg.FileName;
+                    buttonStart.Enabled = true;
                 }
             }
         }
@@ -77,6 +92,116 @@ namespace MovieToBinC
             }
             // OptionWindow closes by disposing itself, after which Mono leaves this window disabled.
             this.Enabled = true;
+        }
+
+        private void buttonStart_Click(object sender, EventArgs e)
+        {
+            Properties.Settings set = Properties.Settings.Default;
+            this.xDot = set.XDot;
+            this.yDot = set.YDot;
+            this.checkSum = set.CheckSum;
+            this.capRange = new int[xDot, yDot, 2];
+            this.CapPosSet(ref this.capRange, xDot, yDot);
+            this.capData = new MemoryStream();
+            this.capFrames = 0;
+
+            // A timer's interval must be 1 ms or more.
+            timerWait.Interval = Math.Max(1, set.CapWait);
+            timerCapture.Interval = Math.Max(1, set.CapInt);
+            axWindowsMediaPlayer1.Ctlcontrols.currentPosition = 0;
+            axWindowsMediaPlayer1.Ctlcontrols.play();
+            timerWait.Start();
+        }
+
+        private void timerWait_Tick(object sender, EventArgs e)
+        {
+            timerWait.Stop();
+            timerCapture.Start();
+        }
+
+        private void timerCapture_Tick(object sender, EventArgs e)
+        {
+            this.capture();
+            this.readFrame();
+        }
+
+        /// <summary>
+        /// Reads the dots of the captured frame row by row, 3 bits each (the index in ColList) in
+        /// colour mode or 1 bit (white) in black and white, most significant first. Byte 0 is the
+        /// frame's number and, with the checksum, the last byte the low 8 bits of the sum of the
+        /// others; the bytes between are its payload. A frame is taken only with the next number.
+        /// </summary>
+        private void readFrame()
+        {
+            int bits = this.ColorMode ? 3 : 1;
+            byte[] frame = new byte[xDot * yDot * bits / 8];
+            int pos = 0;
+            for (int sv = 0; sv < yDot; sv++)
+            {
+                for (int sh = 0; sh < xDot; sh++)
+                {
+                    Color col = this.GetRGBSaturate(capRange[sh, sv, 0], capRange[sh, sv, 1]);
+                    int val = this.ColorMode ? Array.IndexOf(ColList, col) : (col == ColList[7] ? 1 : 0);
+                    for (int b = bits - 1; b >= 0; b--, pos++)
+                    {
+                        frame[pos / 8] |= (byte)(((val >> b) & 1) << (7 - (pos % 8)));
+                    }
+                }
+            }
+
+            if (frame[0] != (byte)capFrames)
+            {
+                return;
+            }
+            int end = frame.Length;
+            if (checkSum)
+            {
+                end--;
+                int sum = 0;
+                for (int i = 0; i < end; i++)
+                {
+                    sum += frame[i];
+                }
+                if ((byte)sum != frame[end])
+                {
+                    return;
+                }
+            }
+            capData.Write(frame, 1, end - 1);
+            capFrames++;
+        }
+
+        private void player_PlayStateChange(int NewState)
+        {
+            // 8: the media ended.
+            if ((NewState == 8) && (capData != null))
+            {
+                timerWait.Stop();
+                timerCapture.Stop();
+                byte[] data = capData.ToArray();
+                capData = null;
+                this.analyzeEnd(capFrames, data);
+            }
+        }
+
+        /// <summary>
+        /// Tells what was read and saves the payloads to the file that the user chooses.
+        /// </summary>
+        protected virtual void analyzeEnd(int frames, byte[] data)
+        {
+            if (frames == 0)
+            {
+                MessageBox.Show("有効なフレームが読み取れませんでした。", "解析結果");
+                return;
+            }
+            MessageBox.Show(frames + " フレーム、" + data.Length + " バイトを読み取りました。", "解析結果");
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    File.WriteAllBytes(dlg.FileName, data);
+                }
+            }
         }
 
         private void capture()

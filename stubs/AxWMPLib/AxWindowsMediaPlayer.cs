@@ -105,7 +105,7 @@ namespace AxWMPLib
             {
                 frameIdx = idx;
                 movie.SelectActiveFrame(frameDimension, idx);
-                this.Invalidate();
+                this.Refresh();
             }
             if (ended) this.raisePlayStateChange(8);
         }

@@ -109,13 +109,14 @@ namespace MovieToBinC.Tests
         }
 
         /// <summary>
-        /// A GIF movie of the frames, 0.2 s each, made as the README says.
+        /// A GIF movie of the frames, 0.5 s each (a capture under Mono takes up to about 0.1 s), made
+        /// as the README says.
         /// </summary>
         public static string Gif(params Bitmap[] frames)
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
-            string args = "-delay 20";
+            string args = "-delay 50";
             for (int i = 0; i < frames.Length; i++)
             {
                 string png = Path.Combine(dir, i + ".png");
