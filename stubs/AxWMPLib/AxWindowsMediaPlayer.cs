@@ -16,7 +16,6 @@ namespace AxWMPLib
 {
     public class AxWindowsMediaPlayer : Control, WMPLib.IWMPControls, IConnectionPointContainer, IConnectionPoint
     {
-        private string url;
         private Image movie;
         private FrameDimension frameDimension;
         // End of each frame in ms from the start, summed from the GIF's delays (1/100 s each).
@@ -37,10 +36,9 @@ namespace AxWMPLib
 
         public string URL
         {
-            get { return url; }
+            get { throw new NotImplementedException(); }
             set
             {
-                url = value;
                 movie = Image.FromFile(value);
                 frameDimension = new FrameDimension(movie.FrameDimensionsList[0]);
                 frameEnds = new int[movie.GetFrameCount(frameDimension)];
@@ -93,7 +91,7 @@ namespace AxWMPLib
             bool ended = frameTimer.Enabled && (pos >= frameEnds[frameEnds.Length - 1]);
             if (ended)
             {
-                // Like the real player, the end of the media stops it at the start.
+                // The end of the media stops the player and puts it back to the start.
                 frameTimer.Stop();
                 clock.Reset();
                 startPos = 0;
