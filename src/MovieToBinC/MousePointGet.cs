@@ -341,6 +341,12 @@ namespace MovieToBinC
                 Properties.Settings.Default.CapRangePos3Y = GetPos[3, 1];
                 Properties.Settings.Default.Save();
             }
+            else
+            {
+                // A cancel, like a right click, leaves ColCheckOk false so the caller keeps its
+                // colour mode.
+                this.ColCheckOk = false;
+            }
             this.Dispose();
         }
         private void paramReset()

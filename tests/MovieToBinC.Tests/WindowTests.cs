@@ -57,9 +57,10 @@ namespace MovieToBinC.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void RangeSettingOnAMarkerScreenFindsItsColourMode(bool bw)
+        [InlineData(false, true)]
+        [InlineData(true, true)]
+        [InlineData(false, false)]
+        public void RangeSettingOnAMarkerScreenFindsItsColourModeUnlessCancelled(bool bw, bool save)
         {
             SetGrid(32, 16);
             using (MenuWindow menu = Open(new MenuWindow(), Gif(Marker(32, 16, bw))))
@@ -69,8 +70,9 @@ namespace MovieToBinC.Tests
                 MousePointGet win = (MousePointGet)menu.OwnedForms[0];
                 MoveAndClick(win, DotPos(0, 0), DotPos(31, 0), DotPos(0, 15), DotPos(31, 15));
                 Assert.True(win.ColCheckOk);
-                win.Dispose();
-                Assert.Equal(!bw, menu.ColorMode);
+                // はい saves the corners; いいえ and then はい cancels.
+                Call(win, "GetPosEnd", save);
+                Assert.Equal(save ? !bw : bw, menu.ColorMode);
             }
         }
 
