@@ -28,10 +28,8 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 	/// IConnectionPointContainer. No COM call is made here; connecting waits for the first add.
 	/// </summary>
 	public _WMPCoreEvents_EventProvider(
-	Object param0){
-		m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(param0));
-
-		return ;
+	Object player){
+		m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(player));
 	}
 	/// <summary>
 	/// Runs the type's non-public instance Finalize method through reflection, then suppresses
@@ -40,35 +38,29 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 	public void Dispose(){
 		typeof(_WMPCoreEvents_EventProvider).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 		System.GC.SuppressFinalize(this);
-		return ;
 	}
 	/// <summary>
 	/// Finds the player's connection point for the core event interface and starts an empty helper
 	/// list. Callers hold the lock and call it only while m_ConnectionPoint is null.
 	/// </summary>
 	private void Init(){
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint ConnectionPoint;
 		// Guid(byte[]) needs exactly 16 bytes and reads the first three fields little-endian, so
 		// this array is not in the order of the GUID's usual text form. Keep the bytes exactly as
 		// they are.
-		byte[] abyte0 = new byte [16] {0x96,0xca,0x4c,0xd8,0xe2,0xcc,0xd2,0x11,0x9e,0xcc,0x0,0x0,0xf8,0x8,0x59,0x81,}
-;
-		System.Guid @__IID__WMPCoreEvents = new System.Guid(abyte0);
+		byte[] iidBytes = new byte [16] {0x96,0xca,0x4c,0xd8,0xe2,0xcc,0xd2,0x11,0x9e,0xcc,0x0,0x0,0xf8,0x8,0x59,0x81,};
+		System.Guid iid = new System.Guid(iidBytes);
 		// If the player has no connection point for this interface, the failing HRESULT surfaces
 		// as an exception. Both fields then stay null and the add that called Init registers
 		// nothing.
-		m_ConnectionPointContainer.FindConnectionPoint(ref @__IID__WMPCoreEvents,out ConnectionPoint);
-		m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(ConnectionPoint));
+		m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
-
-		return ;
 	}
 	/// <summary>
 	/// Advises a fresh sink helper for this one handler. Adding the same delegate twice gives two
 	/// helpers with two cookies, and it takes two removes to undo them.
 	/// </summary>
 	public void add_OpenStateChange(
-	_WMPCoreEvents_OpenStateChangeEventHandler param0){
+	_WMPCoreEvents_OpenStateChangeEventHandler handler){
 		// Monitor.Enter sets lockTaken only once the lock is held, so the finally exits the
 		// monitor only when it was actually entered, even if something is thrown inside Enter.
 		bool lockTaken = false;
@@ -90,7 +82,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			sinkHelper.m_dwCookie = dwCookie;
 			// Each helper carries one handler, and the matching remove method finds it by this
 			// field alone.
-			sinkHelper.m_OpenStateChangeDelegate = param0;
+			sinkHelper.m_OpenStateChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -98,15 +90,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes the first helper whose open-state delegate equals the handler. A handler that was
 	/// never added, or a call made before any add, changes nothing.
 	/// </summary>
 	public void remove_OpenStateChange(
-	_WMPCoreEvents_OpenStateChangeEventHandler param0){
+	_WMPCoreEvents_OpenStateChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -126,7 +116,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 					// same method on the same object removes a handler added earlier. Only the
 					// first equal helper is removed per call.
 					if((sinkHelper.m_OpenStateChangeDelegate != null)
-					&& (sinkHelper.m_OpenStateChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_OpenStateChangeDelegate.Equals(handler)))
 					{
 						// The helper leaves the list first and is then unadvised with its own
 						// cookie.
@@ -158,15 +148,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_PlayStateChangeDelegate. The
 	/// first add of any kind connects.
 	/// </summary>
 	public void add_PlayStateChange(
-	_WMPCoreEvents_PlayStateChangeEventHandler param0){
+	_WMPCoreEvents_PlayStateChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -179,7 +167,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_PlayStateChangeDelegate = param0;
+			sinkHelper.m_PlayStateChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -187,15 +175,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_PlayStateChangeDelegate. Removing the
 	/// last helper of any kind releases the connection point.
 	/// </summary>
 	public void remove_PlayStateChange(
-	_WMPCoreEvents_PlayStateChangeEventHandler param0){
+	_WMPCoreEvents_PlayStateChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -208,7 +194,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_PlayStateChangeDelegate != null)
-					&& (sinkHelper.m_PlayStateChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_PlayStateChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -229,14 +215,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_AudioLanguageChangeDelegate.
 	/// </summary>
 	public void add_AudioLanguageChange(
-	_WMPCoreEvents_AudioLanguageChangeEventHandler param0){
+	_WMPCoreEvents_AudioLanguageChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -249,7 +233,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_AudioLanguageChangeDelegate = param0;
+			sinkHelper.m_AudioLanguageChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -257,15 +241,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_AudioLanguageChangeDelegate. An unmatched
 	/// handler changes nothing.
 	/// </summary>
 	public void remove_AudioLanguageChange(
-	_WMPCoreEvents_AudioLanguageChangeEventHandler param0){
+	_WMPCoreEvents_AudioLanguageChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -278,7 +260,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_AudioLanguageChangeDelegate != null)
-					&& (sinkHelper.m_AudioLanguageChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_AudioLanguageChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -299,15 +281,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_StatusChangeDelegate. Each add
 	/// advises its own helper.
 	/// </summary>
 	public void add_StatusChange(
-	_WMPCoreEvents_StatusChangeEventHandler param0){
+	_WMPCoreEvents_StatusChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -320,7 +300,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_StatusChangeDelegate = param0;
+			sinkHelper.m_StatusChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -328,15 +308,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_StatusChangeDelegate. Only the first
 	/// equal helper goes.
 	/// </summary>
 	public void remove_StatusChange(
-	_WMPCoreEvents_StatusChangeEventHandler param0){
+	_WMPCoreEvents_StatusChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -349,7 +327,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_StatusChangeDelegate != null)
-					&& (sinkHelper.m_StatusChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_StatusChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -370,14 +348,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_ScriptCommandDelegate.
 	/// </summary>
 	public void add_ScriptCommand(
-	_WMPCoreEvents_ScriptCommandEventHandler param0){
+	_WMPCoreEvents_ScriptCommandEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -390,7 +366,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_ScriptCommandDelegate = param0;
+			sinkHelper.m_ScriptCommandDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -398,15 +374,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_ScriptCommandDelegate. The last helper
 	/// removed releases the connection point.
 	/// </summary>
 	public void remove_ScriptCommand(
-	_WMPCoreEvents_ScriptCommandEventHandler param0){
+	_WMPCoreEvents_ScriptCommandEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -419,7 +393,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_ScriptCommandDelegate != null)
-					&& (sinkHelper.m_ScriptCommandDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_ScriptCommandDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -440,14 +414,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_NewStreamDelegate.
 	/// </summary>
 	public void add_NewStream(
-	_WMPCoreEvents_NewStreamEventHandler param0){
+	_WMPCoreEvents_NewStreamEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -460,7 +432,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_NewStreamDelegate = param0;
+			sinkHelper.m_NewStreamDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -468,15 +440,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_NewStreamDelegate. An unmatched handler
 	/// changes nothing.
 	/// </summary>
 	public void remove_NewStream(
-	_WMPCoreEvents_NewStreamEventHandler param0){
+	_WMPCoreEvents_NewStreamEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -489,7 +459,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_NewStreamDelegate != null)
-					&& (sinkHelper.m_NewStreamDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_NewStreamDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -510,15 +480,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_DisconnectDelegate. The first
 	/// add of any kind connects.
 	/// </summary>
 	public void add_Disconnect(
-	_WMPCoreEvents_DisconnectEventHandler param0){
+	_WMPCoreEvents_DisconnectEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -531,7 +499,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_DisconnectDelegate = param0;
+			sinkHelper.m_DisconnectDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -539,15 +507,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_DisconnectDelegate. Only the first equal
 	/// helper goes.
 	/// </summary>
 	public void remove_Disconnect(
-	_WMPCoreEvents_DisconnectEventHandler param0){
+	_WMPCoreEvents_DisconnectEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -560,7 +526,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_DisconnectDelegate != null)
-					&& (sinkHelper.m_DisconnectDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_DisconnectDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -581,14 +547,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_BufferingDelegate.
 	/// </summary>
 	public void add_Buffering(
-	_WMPCoreEvents_BufferingEventHandler param0){
+	_WMPCoreEvents_BufferingEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -601,7 +565,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_BufferingDelegate = param0;
+			sinkHelper.m_BufferingDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -609,15 +573,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_BufferingDelegate. The last helper
 	/// removed releases the connection point.
 	/// </summary>
 	public void remove_Buffering(
-	_WMPCoreEvents_BufferingEventHandler param0){
+	_WMPCoreEvents_BufferingEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -630,7 +592,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_BufferingDelegate != null)
-					&& (sinkHelper.m_BufferingDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_BufferingDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -651,15 +613,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_ErrorDelegate. Each add advises
 	/// its own helper.
 	/// </summary>
 	public void add_Error(
-	_WMPCoreEvents_ErrorEventHandler param0){
+	_WMPCoreEvents_ErrorEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -672,7 +632,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_ErrorDelegate = param0;
+			sinkHelper.m_ErrorDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -680,15 +640,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_ErrorDelegate. An unmatched handler
 	/// changes nothing.
 	/// </summary>
 	public void remove_Error(
-	_WMPCoreEvents_ErrorEventHandler param0){
+	_WMPCoreEvents_ErrorEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -701,7 +659,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_ErrorDelegate != null)
-					&& (sinkHelper.m_ErrorDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_ErrorDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -722,14 +680,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_WarningDelegate.
 	/// </summary>
 	public void add_Warning(
-	_WMPCoreEvents_WarningEventHandler param0){
+	_WMPCoreEvents_WarningEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -742,7 +698,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_WarningDelegate = param0;
+			sinkHelper.m_WarningDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -750,15 +706,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_WarningDelegate. Only the first equal
 	/// helper goes.
 	/// </summary>
 	public void remove_Warning(
-	_WMPCoreEvents_WarningEventHandler param0){
+	_WMPCoreEvents_WarningEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -771,7 +725,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_WarningDelegate != null)
-					&& (sinkHelper.m_WarningDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_WarningDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -792,14 +746,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_EndOfStreamDelegate.
 	/// </summary>
 	public void add_EndOfStream(
-	_WMPCoreEvents_EndOfStreamEventHandler param0){
+	_WMPCoreEvents_EndOfStreamEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -812,7 +764,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_EndOfStreamDelegate = param0;
+			sinkHelper.m_EndOfStreamDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -820,15 +772,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_EndOfStreamDelegate. The last helper
 	/// removed releases the connection point.
 	/// </summary>
 	public void remove_EndOfStream(
-	_WMPCoreEvents_EndOfStreamEventHandler param0){
+	_WMPCoreEvents_EndOfStreamEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -841,7 +791,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_EndOfStreamDelegate != null)
-					&& (sinkHelper.m_EndOfStreamDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_EndOfStreamDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -862,14 +812,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_PositionChangeDelegate.
 	/// </summary>
 	public void add_PositionChange(
-	_WMPCoreEvents_PositionChangeEventHandler param0){
+	_WMPCoreEvents_PositionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -882,7 +830,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_PositionChangeDelegate = param0;
+			sinkHelper.m_PositionChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -890,15 +838,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_PositionChangeDelegate. An unmatched
 	/// handler changes nothing.
 	/// </summary>
 	public void remove_PositionChange(
-	_WMPCoreEvents_PositionChangeEventHandler param0){
+	_WMPCoreEvents_PositionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -911,7 +857,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_PositionChangeDelegate != null)
-					&& (sinkHelper.m_PositionChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_PositionChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -932,15 +878,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_MarkerHitDelegate. The first
 	/// add of any kind connects.
 	/// </summary>
 	public void add_MarkerHit(
-	_WMPCoreEvents_MarkerHitEventHandler param0){
+	_WMPCoreEvents_MarkerHitEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -953,7 +897,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MarkerHitDelegate = param0;
+			sinkHelper.m_MarkerHitDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -961,15 +905,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_MarkerHitDelegate. Only the first equal
 	/// helper goes.
 	/// </summary>
 	public void remove_MarkerHit(
-	_WMPCoreEvents_MarkerHitEventHandler param0){
+	_WMPCoreEvents_MarkerHitEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -982,7 +924,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MarkerHitDelegate != null)
-					&& (sinkHelper.m_MarkerHitDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MarkerHitDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1003,14 +945,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_DurationUnitChangeDelegate.
 	/// </summary>
 	public void add_DurationUnitChange(
-	_WMPCoreEvents_DurationUnitChangeEventHandler param0){
+	_WMPCoreEvents_DurationUnitChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1023,7 +963,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_DurationUnitChangeDelegate = param0;
+			sinkHelper.m_DurationUnitChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1031,15 +971,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_DurationUnitChangeDelegate. The last
 	/// helper removed releases the connection point.
 	/// </summary>
 	public void remove_DurationUnitChange(
-	_WMPCoreEvents_DurationUnitChangeEventHandler param0){
+	_WMPCoreEvents_DurationUnitChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1052,7 +990,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_DurationUnitChangeDelegate != null)
-					&& (sinkHelper.m_DurationUnitChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_DurationUnitChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1073,14 +1011,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_CdromMediaChangeDelegate.
 	/// </summary>
 	public void add_CdromMediaChange(
-	_WMPCoreEvents_CdromMediaChangeEventHandler param0){
+	_WMPCoreEvents_CdromMediaChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1093,7 +1029,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_CdromMediaChangeDelegate = param0;
+			sinkHelper.m_CdromMediaChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1101,15 +1037,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_CdromMediaChangeDelegate. An unmatched
 	/// handler changes nothing.
 	/// </summary>
 	public void remove_CdromMediaChange(
-	_WMPCoreEvents_CdromMediaChangeEventHandler param0){
+	_WMPCoreEvents_CdromMediaChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1122,7 +1056,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_CdromMediaChangeDelegate != null)
-					&& (sinkHelper.m_CdromMediaChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_CdromMediaChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1143,15 +1077,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_PlaylistChangeDelegate. Each
 	/// add advises its own helper.
 	/// </summary>
 	public void add_PlaylistChange(
-	_WMPCoreEvents_PlaylistChangeEventHandler param0){
+	_WMPCoreEvents_PlaylistChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1164,7 +1096,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_PlaylistChangeDelegate = param0;
+			sinkHelper.m_PlaylistChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1172,15 +1104,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_PlaylistChangeDelegate. Only the first
 	/// equal helper goes.
 	/// </summary>
 	public void remove_PlaylistChange(
-	_WMPCoreEvents_PlaylistChangeEventHandler param0){
+	_WMPCoreEvents_PlaylistChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1193,7 +1123,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_PlaylistChangeDelegate != null)
-					&& (sinkHelper.m_PlaylistChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_PlaylistChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1214,14 +1144,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_CurrentPlaylistChangeDelegate.
 	/// </summary>
 	public void add_CurrentPlaylistChange(
-	_WMPCoreEvents_CurrentPlaylistChangeEventHandler param0){
+	_WMPCoreEvents_CurrentPlaylistChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1234,7 +1162,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_CurrentPlaylistChangeDelegate = param0;
+			sinkHelper.m_CurrentPlaylistChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1242,15 +1170,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_CurrentPlaylistChangeDelegate. The last
 	/// helper removed releases the connection point.
 	/// </summary>
 	public void remove_CurrentPlaylistChange(
-	_WMPCoreEvents_CurrentPlaylistChangeEventHandler param0){
+	_WMPCoreEvents_CurrentPlaylistChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1263,7 +1189,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_CurrentPlaylistChangeDelegate != null)
-					&& (sinkHelper.m_CurrentPlaylistChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_CurrentPlaylistChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1284,15 +1210,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_CurrentPlaylistItemAvailableDelegate.
 	/// </summary>
 	public void add_CurrentPlaylistItemAvailable(
-	_WMPCoreEvents_CurrentPlaylistItemAvailableEventHandler param0){
+	_WMPCoreEvents_CurrentPlaylistItemAvailableEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1305,7 +1229,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_CurrentPlaylistItemAvailableDelegate = param0;
+			sinkHelper.m_CurrentPlaylistItemAvailableDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1313,15 +1237,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_CurrentPlaylistItemAvailableDelegate. An
 	/// unmatched handler changes nothing.
 	/// </summary>
 	public void remove_CurrentPlaylistItemAvailable(
-	_WMPCoreEvents_CurrentPlaylistItemAvailableEventHandler param0){
+	_WMPCoreEvents_CurrentPlaylistItemAvailableEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1334,7 +1256,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_CurrentPlaylistItemAvailableDelegate != null)
-					&& (sinkHelper.m_CurrentPlaylistItemAvailableDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_CurrentPlaylistItemAvailableDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1355,15 +1277,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_MediaChangeDelegate. The first
 	/// add of any kind connects.
 	/// </summary>
 	public void add_MediaChange(
-	_WMPCoreEvents_MediaChangeEventHandler param0){
+	_WMPCoreEvents_MediaChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1376,7 +1296,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaChangeDelegate = param0;
+			sinkHelper.m_MediaChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1384,15 +1304,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_MediaChangeDelegate. Only the first equal
 	/// helper goes.
 	/// </summary>
 	public void remove_MediaChange(
-	_WMPCoreEvents_MediaChangeEventHandler param0){
+	_WMPCoreEvents_MediaChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1405,7 +1323,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaChangeDelegate != null)
-					&& (sinkHelper.m_MediaChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1426,15 +1344,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_CurrentMediaItemAvailableDelegate.
 	/// </summary>
 	public void add_CurrentMediaItemAvailable(
-	_WMPCoreEvents_CurrentMediaItemAvailableEventHandler param0){
+	_WMPCoreEvents_CurrentMediaItemAvailableEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1447,7 +1363,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_CurrentMediaItemAvailableDelegate = param0;
+			sinkHelper.m_CurrentMediaItemAvailableDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1455,15 +1371,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_CurrentMediaItemAvailableDelegate. The
 	/// last helper removed releases the connection point.
 	/// </summary>
 	public void remove_CurrentMediaItemAvailable(
-	_WMPCoreEvents_CurrentMediaItemAvailableEventHandler param0){
+	_WMPCoreEvents_CurrentMediaItemAvailableEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1476,7 +1390,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_CurrentMediaItemAvailableDelegate != null)
-					&& (sinkHelper.m_CurrentMediaItemAvailableDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_CurrentMediaItemAvailableDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1497,14 +1411,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_CurrentItemChangeDelegate.
 	/// </summary>
 	public void add_CurrentItemChange(
-	_WMPCoreEvents_CurrentItemChangeEventHandler param0){
+	_WMPCoreEvents_CurrentItemChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1517,7 +1429,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_CurrentItemChangeDelegate = param0;
+			sinkHelper.m_CurrentItemChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1525,15 +1437,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_CurrentItemChangeDelegate. An unmatched
 	/// handler changes nothing.
 	/// </summary>
 	public void remove_CurrentItemChange(
-	_WMPCoreEvents_CurrentItemChangeEventHandler param0){
+	_WMPCoreEvents_CurrentItemChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1546,7 +1456,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_CurrentItemChangeDelegate != null)
-					&& (sinkHelper.m_CurrentItemChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_CurrentItemChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1567,15 +1477,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_MediaCollectionChangeDelegate.
 	/// Each add advises its own helper.
 	/// </summary>
 	public void add_MediaCollectionChange(
-	_WMPCoreEvents_MediaCollectionChangeEventHandler param0){
+	_WMPCoreEvents_MediaCollectionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1588,7 +1496,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaCollectionChangeDelegate = param0;
+			sinkHelper.m_MediaCollectionChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1596,15 +1504,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_MediaCollectionChangeDelegate. Only the
 	/// first equal helper goes.
 	/// </summary>
 	public void remove_MediaCollectionChange(
-	_WMPCoreEvents_MediaCollectionChangeEventHandler param0){
+	_WMPCoreEvents_MediaCollectionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1617,7 +1523,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaCollectionChangeDelegate != null)
-					&& (sinkHelper.m_MediaCollectionChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaCollectionChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1638,15 +1544,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_MediaCollectionAttributeStringAddedDelegate.
 	/// </summary>
 	public void add_MediaCollectionAttributeStringAdded(
-	_WMPCoreEvents_MediaCollectionAttributeStringAddedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionAttributeStringAddedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1659,7 +1563,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaCollectionAttributeStringAddedDelegate = param0;
+			sinkHelper.m_MediaCollectionAttributeStringAddedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1667,8 +1571,6 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on
@@ -1676,7 +1578,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 	/// connection point.
 	/// </summary>
 	public void remove_MediaCollectionAttributeStringAdded(
-	_WMPCoreEvents_MediaCollectionAttributeStringAddedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionAttributeStringAddedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1689,7 +1591,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaCollectionAttributeStringAddedDelegate != null)
-					&& (sinkHelper.m_MediaCollectionAttributeStringAddedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaCollectionAttributeStringAddedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1710,15 +1612,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_MediaCollectionAttributeStringRemovedDelegate.
 	/// </summary>
 	public void add_MediaCollectionAttributeStringRemoved(
-	_WMPCoreEvents_MediaCollectionAttributeStringRemovedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionAttributeStringRemovedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1731,7 +1631,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaCollectionAttributeStringRemovedDelegate = param0;
+			sinkHelper.m_MediaCollectionAttributeStringRemovedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1739,15 +1639,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on
 	/// m_MediaCollectionAttributeStringRemovedDelegate. An unmatched handler changes nothing.
 	/// </summary>
 	public void remove_MediaCollectionAttributeStringRemoved(
-	_WMPCoreEvents_MediaCollectionAttributeStringRemovedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionAttributeStringRemovedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1760,7 +1658,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaCollectionAttributeStringRemovedDelegate != null)
-					&& (sinkHelper.m_MediaCollectionAttributeStringRemovedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaCollectionAttributeStringRemovedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1781,15 +1679,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_MediaCollectionAttributeStringChangedDelegate.
 	/// </summary>
 	public void add_MediaCollectionAttributeStringChanged(
-	_WMPCoreEvents_MediaCollectionAttributeStringChangedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionAttributeStringChangedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1802,7 +1698,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaCollectionAttributeStringChangedDelegate = param0;
+			sinkHelper.m_MediaCollectionAttributeStringChangedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1810,15 +1706,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on
 	/// m_MediaCollectionAttributeStringChangedDelegate. Only the first equal helper goes.
 	/// </summary>
 	public void remove_MediaCollectionAttributeStringChanged(
-	_WMPCoreEvents_MediaCollectionAttributeStringChangedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionAttributeStringChangedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1831,7 +1725,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaCollectionAttributeStringChangedDelegate != null)
-					&& (sinkHelper.m_MediaCollectionAttributeStringChangedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaCollectionAttributeStringChangedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1852,15 +1746,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_PlaylistCollectionChangeDelegate. The first add of any kind connects.
 	/// </summary>
 	public void add_PlaylistCollectionChange(
-	_WMPCoreEvents_PlaylistCollectionChangeEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1873,7 +1765,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_PlaylistCollectionChangeDelegate = param0;
+			sinkHelper.m_PlaylistCollectionChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1881,15 +1773,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_PlaylistCollectionChangeDelegate. The
 	/// last helper removed releases the connection point.
 	/// </summary>
 	public void remove_PlaylistCollectionChange(
-	_WMPCoreEvents_PlaylistCollectionChangeEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1902,7 +1792,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_PlaylistCollectionChangeDelegate != null)
-					&& (sinkHelper.m_PlaylistCollectionChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_PlaylistCollectionChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1923,15 +1813,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_PlaylistCollectionPlaylistAddedDelegate.
 	/// </summary>
 	public void add_PlaylistCollectionPlaylistAdded(
-	_WMPCoreEvents_PlaylistCollectionPlaylistAddedEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionPlaylistAddedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1944,7 +1832,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_PlaylistCollectionPlaylistAddedDelegate = param0;
+			sinkHelper.m_PlaylistCollectionPlaylistAddedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -1952,15 +1840,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_PlaylistCollectionPlaylistAddedDelegate.
 	/// An unmatched handler changes nothing.
 	/// </summary>
 	public void remove_PlaylistCollectionPlaylistAdded(
-	_WMPCoreEvents_PlaylistCollectionPlaylistAddedEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionPlaylistAddedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -1973,7 +1859,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_PlaylistCollectionPlaylistAddedDelegate != null)
-					&& (sinkHelper.m_PlaylistCollectionPlaylistAddedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_PlaylistCollectionPlaylistAddedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1994,15 +1880,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_PlaylistCollectionPlaylistRemovedDelegate.
 	/// </summary>
 	public void add_PlaylistCollectionPlaylistRemoved(
-	_WMPCoreEvents_PlaylistCollectionPlaylistRemovedEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionPlaylistRemovedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2015,7 +1899,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_PlaylistCollectionPlaylistRemovedDelegate = param0;
+			sinkHelper.m_PlaylistCollectionPlaylistRemovedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2023,15 +1907,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on
 	/// m_PlaylistCollectionPlaylistRemovedDelegate. Only the first equal helper goes.
 	/// </summary>
 	public void remove_PlaylistCollectionPlaylistRemoved(
-	_WMPCoreEvents_PlaylistCollectionPlaylistRemovedEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionPlaylistRemovedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2044,7 +1926,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_PlaylistCollectionPlaylistRemovedDelegate != null)
-					&& (sinkHelper.m_PlaylistCollectionPlaylistRemovedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_PlaylistCollectionPlaylistRemovedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2065,15 +1947,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_PlaylistCollectionPlaylistSetAsDeletedDelegate.
 	/// </summary>
 	public void add_PlaylistCollectionPlaylistSetAsDeleted(
-	_WMPCoreEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2086,7 +1966,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_PlaylistCollectionPlaylistSetAsDeletedDelegate = param0;
+			sinkHelper.m_PlaylistCollectionPlaylistSetAsDeletedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2094,8 +1974,6 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on
@@ -2103,7 +1981,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 	/// connection point.
 	/// </summary>
 	public void remove_PlaylistCollectionPlaylistSetAsDeleted(
-	_WMPCoreEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler param0){
+	_WMPCoreEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2116,7 +1994,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_PlaylistCollectionPlaylistSetAsDeletedDelegate != null)
-					&& (sinkHelper.m_PlaylistCollectionPlaylistSetAsDeletedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_PlaylistCollectionPlaylistSetAsDeletedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2137,15 +2015,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_ModeChangeDelegate. Each add
 	/// advises its own helper.
 	/// </summary>
 	public void add_ModeChange(
-	_WMPCoreEvents_ModeChangeEventHandler param0){
+	_WMPCoreEvents_ModeChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2158,7 +2034,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_ModeChangeDelegate = param0;
+			sinkHelper.m_ModeChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2166,15 +2042,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_ModeChangeDelegate. An unmatched handler
 	/// changes nothing.
 	/// </summary>
 	public void remove_ModeChange(
-	_WMPCoreEvents_ModeChangeEventHandler param0){
+	_WMPCoreEvents_ModeChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2187,7 +2061,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_ModeChangeDelegate != null)
-					&& (sinkHelper.m_ModeChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_ModeChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2208,14 +2082,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_MediaErrorDelegate.
 	/// </summary>
 	public void add_MediaError(
-	_WMPCoreEvents_MediaErrorEventHandler param0){
+	_WMPCoreEvents_MediaErrorEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2228,7 +2100,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaErrorDelegate = param0;
+			sinkHelper.m_MediaErrorDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2236,15 +2108,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_MediaErrorDelegate. Only the first equal
 	/// helper goes.
 	/// </summary>
 	public void remove_MediaError(
-	_WMPCoreEvents_MediaErrorEventHandler param0){
+	_WMPCoreEvents_MediaErrorEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2257,7 +2127,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaErrorDelegate != null)
-					&& (sinkHelper.m_MediaErrorDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaErrorDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2278,15 +2148,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_OpenPlaylistSwitchDelegate. The
 	/// first add of any kind connects.
 	/// </summary>
 	public void add_OpenPlaylistSwitch(
-	_WMPCoreEvents_OpenPlaylistSwitchEventHandler param0){
+	_WMPCoreEvents_OpenPlaylistSwitchEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2299,7 +2167,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_OpenPlaylistSwitchDelegate = param0;
+			sinkHelper.m_OpenPlaylistSwitchDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2307,15 +2175,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_OpenPlaylistSwitchDelegate. The last
 	/// helper removed releases the connection point.
 	/// </summary>
 	public void remove_OpenPlaylistSwitch(
-	_WMPCoreEvents_OpenPlaylistSwitchEventHandler param0){
+	_WMPCoreEvents_OpenPlaylistSwitchEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2328,7 +2194,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_OpenPlaylistSwitchDelegate != null)
-					&& (sinkHelper.m_OpenPlaylistSwitchDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_OpenPlaylistSwitchDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2349,14 +2215,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_DomainChangeDelegate.
 	/// </summary>
 	public void add_DomainChange(
-	_WMPCoreEvents_DomainChangeEventHandler param0){
+	_WMPCoreEvents_DomainChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2369,7 +2233,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_DomainChangeDelegate = param0;
+			sinkHelper.m_DomainChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2377,15 +2241,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_DomainChangeDelegate. An unmatched
 	/// handler changes nothing.
 	/// </summary>
 	public void remove_DomainChange(
-	_WMPCoreEvents_DomainChangeEventHandler param0){
+	_WMPCoreEvents_DomainChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2398,7 +2260,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_DomainChangeDelegate != null)
-					&& (sinkHelper.m_DomainChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_DomainChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2419,14 +2281,12 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in m_StringCollectionChangeDelegate.
 	/// </summary>
 	public void add_StringCollectionChange(
-	_WMPCoreEvents_StringCollectionChangeEventHandler param0){
+	_WMPCoreEvents_StringCollectionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2439,7 +2299,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_StringCollectionChangeDelegate = param0;
+			sinkHelper.m_StringCollectionChangeDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2447,15 +2307,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_StringCollectionChangeDelegate. Only the
 	/// first equal helper goes.
 	/// </summary>
 	public void remove_StringCollectionChange(
-	_WMPCoreEvents_StringCollectionChangeEventHandler param0){
+	_WMPCoreEvents_StringCollectionChangeEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2468,7 +2326,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_StringCollectionChangeDelegate != null)
-					&& (sinkHelper.m_StringCollectionChangeDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_StringCollectionChangeDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2489,15 +2347,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_MediaCollectionMediaAddedDelegate. Each add advises its own helper.
 	/// </summary>
 	public void add_MediaCollectionMediaAdded(
-	_WMPCoreEvents_MediaCollectionMediaAddedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionMediaAddedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2510,7 +2366,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaCollectionMediaAddedDelegate = param0;
+			sinkHelper.m_MediaCollectionMediaAddedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2518,15 +2374,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_MediaCollectionMediaAddedDelegate. The
 	/// last helper removed releases the connection point.
 	/// </summary>
 	public void remove_MediaCollectionMediaAdded(
-	_WMPCoreEvents_MediaCollectionMediaAddedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionMediaAddedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2539,7 +2393,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaCollectionMediaAddedDelegate != null)
-					&& (sinkHelper.m_MediaCollectionMediaAddedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaCollectionMediaAddedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2560,15 +2414,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Registers like add_OpenStateChange, storing the handler in
 	/// m_MediaCollectionMediaRemovedDelegate.
 	/// </summary>
 	public void add_MediaCollectionMediaRemoved(
-	_WMPCoreEvents_MediaCollectionMediaRemovedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionMediaRemovedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2581,7 +2433,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			Int32 dwCookie = 0;
 			m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 			sinkHelper.m_dwCookie = dwCookie;
-			sinkHelper.m_MediaCollectionMediaRemovedDelegate = param0;
+			sinkHelper.m_MediaCollectionMediaRemovedDelegate = handler;
 			m_aEventSinkHelpers.Add(sinkHelper);
 		}
 		finally
@@ -2589,15 +2441,13 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 	/// <summary>
 	/// Removes like remove_OpenStateChange, matching on m_MediaCollectionMediaRemovedDelegate. An
 	/// unmatched handler changes nothing.
 	/// </summary>
 	public void remove_MediaCollectionMediaRemoved(
-	_WMPCoreEvents_MediaCollectionMediaRemovedEventHandler param0){
+	_WMPCoreEvents_MediaCollectionMediaRemovedEventHandler handler){
 		bool lockTaken = false;
 		try
 		{
@@ -2610,7 +2460,7 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 				{
 					_WMPCoreEvents_SinkHelper sinkHelper = (_WMPCoreEvents_SinkHelper)m_aEventSinkHelpers[index];
 					if((sinkHelper.m_MediaCollectionMediaRemovedDelegate != null)
-					&& (sinkHelper.m_MediaCollectionMediaRemovedDelegate.Equals(param0) != false))
+					&& (sinkHelper.m_MediaCollectionMediaRemovedDelegate.Equals(handler)))
 					{
 						m_aEventSinkHelpers.RemoveAt(index);
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2631,8 +2481,6 @@ internal sealed partial class _WMPCoreEvents_EventProvider : _WMPCoreEvents_Even
 			if(lockTaken)
 				System.Threading.Monitor.Exit(this);
 		}
-
-		return ;
 	}
 }
 #endregion

@@ -29,7 +29,7 @@ namespace WMPLib
 	/// </summary>
 	public interface _WMPCoreEvents_Event
 	{
-		void add_PlayStateChange(_WMPCoreEvents_PlayStateChangeEventHandler param0);
+		void add_PlayStateChange(_WMPCoreEvents_PlayStateChangeEventHandler handler);
 	}
 
 	/// <summary>
