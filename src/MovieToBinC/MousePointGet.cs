@@ -131,8 +131,8 @@ namespace MovieToBinC
                                 Color col = this.menuWin.GetRGBSaturate(p[0], p[1]);
                                 // Even index expects white (255), odd expects black (0); e.g. sh =
                                 // 3 gives 255 - 255 = 0.
-                                int x2 = 255 - ((sh & 1) * 255);
-                                if (col != Color.FromArgb(x2, x2, x2))
+                                int grey = 255 - ((sh & 1) * 255);
+                                if (col != Color.FromArgb(grey, grey, grey))
                                 {
                                     ColCheckOk = false;
                                 }
@@ -178,8 +178,8 @@ namespace MovieToBinC
                             else
                             {
                                 Color col = this.menuWin.GetRGBSaturate(p[0], p[1]);
-                                int x2 = 255 - ((sv & 1) * 255);
-                                if (col != Color.FromArgb(x2, x2, x2))
+                                int grey = 255 - ((sv & 1) * 255);
+                                if (col != Color.FromArgb(grey, grey, grey))
                                 {
                                     ColCheckOk = false;
                                 }
@@ -223,10 +223,8 @@ namespace MovieToBinC
                                     else
                                     {
                                         Color col = this.menuWin.GetRGBSaturate(p[0], p[1]);
-                                        // The trailing "& 255" does nothing, since (sh + sv) & 1
-                                        // times 255 is already 0 or 255.
-                                        int x2 = 255 - ((((sh + sv) & 1) * 255) & 255);
-                                        if (col != Color.FromArgb(x2, x2, x2))
+                                        int grey = 255 - (((sh + sv) & 1) * 255);
+                                        if (col != Color.FromArgb(grey, grey, grey))
                                         {
                                             ColCheckOk = false;
                                         }
@@ -250,10 +248,7 @@ namespace MovieToBinC
                 // 既に決定した各辺の位置をマーキング
                 if (GetPos[sh, 0] >= 0)
                 {
-                    int[] p = new int[2];
-                    p[0] = GetPos[sh, 0];
-                    p[1] = GetPos[sh, 1];
-                    drawCross(graph, p, 4, Pens.Magenta);
+                    drawCross(graph, new int[] { GetPos[sh, 0], GetPos[sh, 1] }, 4, Pens.Magenta);
                 }
             }
             pictureBoxDraw.Refresh();
